@@ -29,7 +29,7 @@ public class ReklamScript : MonoBehaviour
 	private void Update()
 	{
 		// "ödüllü" set to 0 requests one show; it is set back to 1 straight after.
-		if (PlayerPrefs.GetInt ("ödüllü") == 0) {
+		if (PlayerPrefs.GetInt ("ödüllü", 1) == 0) {
 			RewardBasedVideoAd.Instance.Show ();
 			PlayerPrefs.SetInt ("ödüllü", 1);
 		}

@@ -51,7 +51,7 @@ public class geciss : MonoBehaviour
     void Update()
     {
         // Shows at most once per unblock, and never once "noads" is non-zero.
-        if ((PlayerPrefs.GetInt("noads") == 0) && (PlayerPrefs.GetInt("block") == 0) && (interstitial.IsLoaded()))
+        if ((PlayerPrefs.GetInt("noads") == 0) && (PlayerPrefs.GetInt("block", 1) == 0) && (interstitial != null) && (interstitial.IsLoaded()))
         {
             interstitial.Show();
             // Clearing the static lets the next instance take over and load a fresh ad.

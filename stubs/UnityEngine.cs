@@ -47,8 +47,8 @@ namespace UnityEngine
 	{
 		static Dictionary<string, int> values = new Dictionary<string, int>();
 
-		// A key never set reads 0.
-		public static int GetInt(string key) { values.TryGetValue(key, out int value); return value; }
+		// A key never set reads defaultValue.
+		public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out int value) ? value : defaultValue; }
 
 		public static void SetInt(string key, int value) { values[key] = value; }
 	}

@@ -15,7 +15,8 @@ public class Tests
 	// Each test begins as a fresh install in a new process.
 	public Tests()
 	{
-		foreach (string key in new[] { "noads", "block", "reklamSayaci", "ödüllü" }) PlayerPrefs.SetInt(key, 0);
+		foreach (string key in new[] { "noads", "reklamSayaci" }) PlayerPrefs.SetInt(key, 0);
+		foreach (string key in new[] { "block", "ödüllü" }) PlayerPrefs.SetInt(key, 1);
 		Clear(typeof(geciss), "reklamKontrol");
 		Clear(typeof(Advertisement), "initialized");
 		RewardBasedVideoAd.Instance = new RewardBasedVideoAd();
@@ -53,17 +54,17 @@ public class Tests
 	[Fact]
 	public void InterstitialEveryThirdStartWithKeeperHandingOver()
 	{
-		Program game = new Program(); // "block" never set: the first start shows one
+		Program game = new Program();
+		game.Press("load");
 		game.Press("load");
 		Assert.Equal(1, Shown("Interstitial"));
-		game.Press("load");
+		for (int i = 0; i < 3; i++) game.Press("load");
 		Assert.Equal(2, Shown("Interstitial"));
 	}
 
 	[Fact]
 	public void InterstitialOnDemand()
 	{
-		PlayerPrefs.SetInt("block", 1);
 		new Program().Press("reklamiGoster");
 		Assert.Equal(1, Shown("Interstitial"));
 	}
@@ -86,7 +87,6 @@ public class Tests
 	public void NoAdsPaidStopsInterstitialsAndUnityAds()
 	{
 		Store.paid = true;
-		PlayerPrefs.SetInt("block", 1);
 		Program game = new Program();
 		game.Press("BuyNoAds");
 		game.Press("load");
