@@ -10,9 +10,7 @@ public class geciss : MonoBehaviour
     void Start()
     {
         // The count lives in PlayerPrefs so it carries across launches; a missing key reads as 0.
-        int reklamSaya = 0;
-        reklamSaya = PlayerPrefs.GetInt("reklamSayaci");
-        reklamSaya = PlayerPrefs.GetInt("reklamSayaci");
+        int reklamSaya = PlayerPrefs.GetInt("reklamSayaci");
         reklamSaya = reklamSaya + 1;
         PlayerPrefs.SetInt("reklamSayaci", reklamSaya);
         Debug.Log(reklamSaya);
