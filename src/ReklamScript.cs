@@ -65,7 +65,7 @@ public class ReklamScript : MonoBehaviour
 	{  
 		  
 		Debug.Log("Ödül türü: " + odul.Type);  
-		altin += ((int)odul.Amount);  
+		altin += (int)odul.Amount;  
 		altin++;
 		 
 	}
